@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Maquina.Controladores.Apresentacao.ColheitaFlorestal.Aplicativo.DependencyInversion;
