@@ -1,9 +1,7 @@
 using Avalonia.Data.Converters;
 using Avalonia.Media;
 using System;
-using System.Drawing;
 using System.Globalization;
-using System.Linq.Expressions;
 using Solribex.Mathematics.Model.Dimensions;
 using Solribex.Mathematics.Model.Dimensions.Area;
 using Solribex.Mathematics.Model.Dimensions.Length;
