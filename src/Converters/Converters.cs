@@ -58,12 +58,12 @@ namespace Solribex.Maquina.Controladores.Apresentacao.ColheitaFlorestal.Aplicati
             return 0.00f;
         });
         /// <summary>
-        /// Casting to int truncates toward zero before the float cast, so 12.9 km/h shows as 12.
+        /// Casting to int truncates toward zero, so 12.9 km/h shows as 12.
         /// </summary>
         public static FuncValueConverter<KilometrePerHour?, float?> KilometerPerHourToFloatConverter { get; } = new((num) =>
         {
             if (num is not null)
-                return (float)(int)num.Value.Value;
+                return (int)num.Value.Value;
             return 0.00f;
         });
         public static FuncValueConverter<KilometrePerHour?, string> KilometerPerHourToStringConverter { get; } = new((num) =>
@@ -85,7 +85,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.ColheitaFlorestal.Aplicati
             if (num is null)
                 return 0;
 
-            return (float)num!;
+            return num.Value;
         });
         public static FuncValueConverter<ushort?, string> UshortToStringConverter { get; } = new((num) =>
         {
