@@ -146,12 +146,12 @@ namespace Solribex.Maquina.Controladores.Apresentacao.ColheitaFlorestal.Aplicati
             // Multiplies by 1000 and divides by 10000, so 50 gives "5.00 ha".
             if (num is not null)
                 return $"{(num.Value.Value * 1000 / 10000d).ToString("F2", CultureInfo.InvariantCulture)} ha";
-            return $"{0} ha";
+            return "0 ha";
         });
         public static FuncValueConverter<Minute?, string> MinuteConverter { get; } = new((num) =>
         {
             if (num is not null)
-                return $"{num.Value.ToString()}";
+                return num.Value.ToString();
             return "00h:00m";
         });
     }
