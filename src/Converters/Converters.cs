@@ -117,11 +117,11 @@ namespace Solribex.Maquina.Controladores.Apresentacao.ColheitaFlorestal.Aplicati
         /// Copies alpha and RGB from the System.Drawing colour into an Avalonia brush. A null
         /// colour gives a transparent brush, so nothing is drawn.
         /// </summary>
-        public static FuncValueConverter<System.Drawing.Color?, IBrush> ColorToIbrushConverter { get; } = new((num) =>
+        public static FuncValueConverter<System.Drawing.Color?, IBrush> ColorToIbrushConverter { get; } = new((color) =>
         {
 
-            if (num is not null)
-                return new SolidColorBrush(new Avalonia.Media.Color(num.Value.A, num.Value.R, num.Value.G, num.Value.B));
+            if (color is not null)
+                return new SolidColorBrush(new Avalonia.Media.Color(color.Value.A, color.Value.R, color.Value.G, color.Value.B));
 
             return Avalonia.Media.Brushes.Transparent;
         });
